@@ -1,5 +1,4 @@
 using Solredex.CC.AppStaticHelper;
-using Solredex.CC.CarteHelper;
 using Solredex.CC.MainModel;
 using System.Collections.ObjectModel;
 using Xunit;
@@ -12,7 +11,6 @@ namespace Solredex.CC.CarteHelper.Tests
 
         public CarteSearchTests()
         {
-            AppStaticData.CurrentCarteList.Clear();
             AppStaticData.CurrentCarteList[1] = new ObservableCollection<FriedCarte> { new FriedCarte { AccountID = 1, UserAccount = "zhang" } };
             AppStaticData.CurrentCarteList[2] = new ObservableCollection<FriedCarte> { li };
         }

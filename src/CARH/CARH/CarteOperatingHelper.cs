@@ -30,7 +30,7 @@ namespace Solredex.CC.CarteHelper
                 }
                 WebClient client = new WebClient();
                 Byte[] s = client.DownloadData(new Uri(string.Format("http://203.0.113.10/UserTempCard/{0}.jpg", account), UriKind.RelativeOrAbsolute));
-                using (FileStream fileSta = new FileStream(path + @"\" + account + ".jpg", FileMode.Create, FileAccess.Write))
+                using (FileStream fileSta = new FileStream(Path.Combine(path, account + ".jpg"), FileMode.Create, FileAccess.Write))
                 {
                     fileSta.Write(s, 0, s.Count());
                 }
