@@ -29,10 +29,10 @@ namespace Solredex.CC.CarteHelper
                     Directory.CreateDirectory(path);
                 }
                 WebClient client = new WebClient();
-                Byte[] s = client.DownloadData(new Uri(string.Format("http://203.0.113.10/UserTempCard/{0}.jpg", account), UriKind.RelativeOrAbsolute));
+                Byte[] data = client.DownloadData(new Uri(string.Format("http://203.0.113.10/UserTempCard/{0}.jpg", account), UriKind.RelativeOrAbsolute));
                 using (FileStream fileSta = new FileStream(Path.Combine(path, account + ".jpg"), FileMode.Create, FileAccess.Write))
                 {
-                    fileSta.Write(s, 0, s.Count());
+                    fileSta.Write(data, 0, data.Count());
                 }
 
             }
